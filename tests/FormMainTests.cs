@@ -3,12 +3,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Diagnostics;
-using Timer = System.Windows.Forms.Timer;
 using System.Windows.Forms;
 using CPU_Indicator;
 using CPU_Indicator.Properties;
 using Xunit;
 using static RunningIndicator;
+using Timer = System.Windows.Forms.Timer;
 
 public class FormMainTests
 {
@@ -18,15 +18,7 @@ public class FormMainTests
     [Fact]
     public void StartPutsUpTheTrayIconAndLoadsTheSavedSettings()
     {
-        Settings.Default.Mode = "Circle";
-        Settings.Default.Frequency = 2;
-        Settings.Default.LowColor = Color.Lime;
-        Settings.Default.XPos = 1;
-        Settings.Default.Size = "Small";
-        Settings.Default.FontColorOverride = true;
-        Settings.Default.Save();
-        Settings.Default.Reload();
-        using (var indicator = new RunningIndicator(s => s.Reload()))
+        using (var indicator = new RunningIndicator(s => { s.Mode = "Circle"; s.Frequency = 2; s.LowColor = Color.Lime; s.XPos = 1; s.Size = "Small"; s.FontColorOverride = true; }))
         {
             NotifyIcon icon = Field<NotifyIcon>(indicator.Form, "NotifyIcon1");
             Assert.Equal("CPU Indicator", indicator.Get(f => icon.Text));

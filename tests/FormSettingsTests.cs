@@ -1,11 +1,11 @@
 using System.Drawing;
 using System.Linq;
-using Timer = System.Windows.Forms.Timer;
 using System.Windows.Forms;
 using CPU_Indicator;
 using CPU_Indicator.Properties;
 using Xunit;
 using static RunningIndicator;
+using Timer = System.Windows.Forms.Timer;
 
 public class FormSettingsTests
 {

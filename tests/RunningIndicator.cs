@@ -4,11 +4,11 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using Timer = System.Windows.Forms.Timer;
 using System.Windows.Forms;
 using CPU_Indicator;
 using CPU_Indicator.Properties;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -23,7 +23,7 @@ sealed class RunningIndicator : IDisposable
     Exception failure;
     public readonly FormMain Form;
 
-    /// <summary>Starts the program on the default settings, changed by <paramref name="change"/> and saved.</summary>
+    /// <summary>Starts the program on the default settings, changed by <paramref name="change"/>, saved and read back.</summary>
     public RunningIndicator(Action<Settings> change = null)
     {
         // FormClosing disposes the static bmpTray, which a new process would have anew.
@@ -31,6 +31,7 @@ sealed class RunningIndicator : IDisposable
         Settings.Default.Reset();
         change?.Invoke(Settings.Default);
         Settings.Default.Save();
+        Settings.Default.Reload();
         thread = new Thread(() =>
         {
             try { typeof(FormMain).Assembly.EntryPoint.Invoke(null, null); }
