@@ -13,7 +13,9 @@ public class FormSettingsTests
     static void UseDialog(RunningIndicator indicator, string button, System.Action<FormSettings> change)
     {
         indicator.Call("settingsToolStripMenuItem_Click", wait: false);
-        FormSettings dialog = WaitFor(() => Application.OpenForms.OfType<FormSettings>().FirstOrDefault(f => f.Visible));
+        // Load preselects the font colour last.
+        FormSettings dialog = WaitFor(() => Application.OpenForms.OfType<FormSettings>()
+            .FirstOrDefault(f => Field<ColorPicker>(f, "colorPickerFontColor").SelectedIndex >= 0));
         dialog.Invoke((MethodInvoker)(() =>
         {
             change(dialog);
