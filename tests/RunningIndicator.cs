@@ -64,8 +64,8 @@ sealed class RunningIndicator : IDisposable
     /// <summary>Calls one of FormMain's private methods on its own thread, as its events would.</summary>
     public void Call(string method, bool wait = true)
     {
-        Action call = () => typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(Form, method == "UpdateUsage" ? null : new object[] { Form, EventArgs.Empty });
+        MethodInfo info = typeof(FormMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+        Action call = () => info.Invoke(Form, info.GetParameters().Length == 0 ? null : new object[] { Form, EventArgs.Empty });
         if (wait) Form.Invoke(call); else Form.BeginInvoke(call);
     }
 
