@@ -61,12 +61,13 @@ namespace CPU_Indicator
                 rectangle.Height = e.Bounds.Height - 5;
                 // Draw the colored rectangle
                 e.DrawBackground();
-                // A new SolidBrush and Font are created on every item paint.
-                e.Graphics.FillRectangle(new SolidBrush(((ColorInfo)Items[e.Index]).Color), rectangle);
+                // The SolidBrush and Font made for each item paint are disposed once it is drawn.
+                using (SolidBrush fill = new SolidBrush(((ColorInfo)Items[e.Index]).Color))
+                    e.Graphics.FillRectangle(fill, rectangle);
                 e.Graphics.DrawRectangle(SystemPens.WindowText, rectangle);
                 // Draw the text next to the rectangle
                 Brush brush;
-                Font font = new Font(new FontFamily("Segoe UI"), 12, FontStyle.Regular, GraphicsUnit.Pixel);
+                Font font = new Font("Segoe UI", 12, FontStyle.Regular, GraphicsUnit.Pixel);
                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                 if ((e.State & DrawItemState.Selected) != 0)
                 {
@@ -80,6 +81,7 @@ namespace CPU_Indicator
                 // The text x adds e.Bounds.X on top of rectangle.X, which already includes it;
                 // with Bounds.X = 0 the text starts at 2 + 18 + 2 = 22 px.
                 e.Graphics.DrawString(((ColorInfo)Items[e.Index]).Text, font, brush, e.Bounds.X + rectangle.X + rectangle.Width + 2, e.Bounds.Y + (e.Bounds.Height - font.Height) / 2);
+                font.Dispose();
                 // Draw a focus rectangle (the rounded dotted rectanlge), when the control has the focus
                 if ((e.State & DrawItemState.NoFocusRect) == 0)
                 {

@@ -87,7 +87,7 @@ public class FormMainTests
             indicator.WaitForExit();
             Assert.False(timer.Enabled);
             Settings.Default.Reload();
-            Assert.Equal("Circle", Settings.Default.Mode);
+            Assert.Equal(("Circle", "Large"), (Settings.Default.Mode, Settings.Default.Size));
         }
     }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -23,12 +24,18 @@ sealed class RunningIndicator : IDisposable
     Exception failure;
     public readonly FormMain Form;
 
-    /// <summary>Starts the program on the default settings, changed by <paramref name="change"/>, saved and read back.</summary>
+    /// <summary>Starts the program on a new user's settings, changed by <paramref name="change"/>, saved and read back.</summary>
     public RunningIndicator(Action<Settings> change = null)
     {
         // FormClosing disposes the static bmpTray, which a new process would have anew.
         typeof(FormMain).GetField("bmpTray", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Bitmap(32, 32));
-        Settings.Default.Reset();
+        // A new user has no saved settings; Mono keeps them in <local data>/<company>/CPU_Indicator.Tests_…/user.config.
+        string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+        foreach (string store in Directory.GetDirectories(data).SelectMany(company => Directory.GetDirectories(company, "CPU_Indicator.Tests_*")))
+        {
+            Directory.Delete(store, true);
+        }
+        Settings.Default.Reload();
         change?.Invoke(Settings.Default);
         Settings.Default.Save();
         Settings.Default.Reload();
