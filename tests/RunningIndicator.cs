@@ -30,10 +30,10 @@ sealed class RunningIndicator : IDisposable
         // FormClosing disposes the static bmpTray, which a new process would have anew.
         typeof(FormMain).GetField("bmpTray", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Bitmap(32, 32));
         // A new user has no saved settings; Mono keeps them in <local data>/<company>/CPU_Indicator.Tests_…/user.config.
-        string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-        foreach (string store in Directory.GetDirectories(data).SelectMany(company => Directory.GetDirectories(company, "CPU_Indicator.Tests_*")))
+        DirectoryInfo data = Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
+        foreach (DirectoryInfo store in data.GetDirectories().SelectMany(company => company.GetDirectories("CPU_Indicator.Tests_*")))
         {
-            Directory.Delete(store, true);
+            store.Delete(true);
         }
         Settings.Default.Reload();
         change?.Invoke(Settings.Default);
