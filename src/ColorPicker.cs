@@ -63,7 +63,9 @@ namespace CPU_Indicator
                 e.DrawBackground();
                 // The SolidBrush and Font made for each item paint are disposed once it is drawn.
                 using (SolidBrush fill = new SolidBrush(((ColorInfo)Items[e.Index]).Color))
+                {
                     e.Graphics.FillRectangle(fill, rectangle);
+                }
                 e.Graphics.DrawRectangle(SystemPens.WindowText, rectangle);
                 // Draw the text next to the rectangle
                 Brush brush;
